@@ -104,9 +104,8 @@ namespace IXVOTEC.MSRP.SimpleReport
         {
             // Returns only the items whose alignment equals ItemAlign, in a fixed order: date,
             // time, current page, total pages, company, computer, maker. X offsets grow from 0 by
-            // each width, and the split width is added only once currWidth is already above 0. For
-            // example, widths 60, 40 and 50 give offsets 0, 60 and 102. An empty list means no
-            // shown item uses that alignment.
+            // each width plus the split width. For example, widths 60, 40 and 50 give offsets 0,
+            // 62 and 104. An empty list means no shown item uses that alignment.
             List<HeaderFooterItemInfo> ItemsOutInfoList = new List<HeaderFooterItemInfo>();
 
             Size ItemOutSize = new Size();
@@ -122,7 +121,7 @@ namespace IXVOTEC.MSRP.SimpleReport
                 // same format but separate DateTime.Now calls.
                 ItemOutInfo = new HeaderFooterItemInfo(ItemNameTitle + "ShowDate", DateTime.Now.ToString(this.m_DateFormat), currWidth, ItemOutSize.Width, ItemOutSize.Height);
                 ItemsOutInfoList.Add(ItemOutInfo);
-                currWidth += ItemOutSize.Width + (currWidth > 0 ? SimpleReportUtil.CItemSplitWidth : 0);
+                currWidth += ItemOutSize.Width + SimpleReportUtil.CItemSplitWidth;
             }
             //时间
             ItemOutSize = GetTimeItemWidth(ItemAlign);
@@ -130,7 +129,7 @@ namespace IXVOTEC.MSRP.SimpleReport
             {
                 ItemOutInfo = new HeaderFooterItemInfo(ItemNameTitle + "ShowTime", DateTime.Now.ToString(this.m_TimeFormat), currWidth, ItemOutSize.Width, ItemOutSize.Height);
                 ItemsOutInfoList.Add(ItemOutInfo);
-                currWidth += ItemOutSize.Width + (currWidth > 0 ? SimpleReportUtil.CItemSplitWidth : 0);
+                currWidth += ItemOutSize.Width + SimpleReportUtil.CItemSplitWidth;
             }
             //当前页
             ItemOutSize = GetCurrentPageOutWidth(ItemAlign);
@@ -140,7 +139,7 @@ namespace IXVOTEC.MSRP.SimpleReport
                 // Globals!PageNumber for each page at render time.
                 ItemOutInfo = new HeaderFooterItemInfo(ItemNameTitle + "ShowCurrentPage", "=\"第\" & Globals!PageNumber & \"页\"", currWidth,  ItemOutSize.Width, ItemOutSize.Height);
                 ItemsOutInfoList.Add(ItemOutInfo);
-                currWidth += ItemOutSize.Width + (currWidth > 0 ? SimpleReportUtil.CItemSplitWidth : 0);
+                currWidth += ItemOutSize.Width + SimpleReportUtil.CItemSplitWidth;
             }
             //总页
             ItemOutSize = GetTotalPageOutWidth(ItemAlign);
@@ -149,7 +148,7 @@ namespace IXVOTEC.MSRP.SimpleReport
                 // Globals!TotalPages is likewise only known at render time.
                 ItemOutInfo = new HeaderFooterItemInfo(ItemNameTitle + "ShowTotalPage", "=\"共\" & Globals!TotalPages & \"页\"",  currWidth,  ItemOutSize.Width, ItemOutSize.Height);
                 ItemsOutInfoList.Add(ItemOutInfo);
-                currWidth += ItemOutSize.Width + (currWidth > 0 ? SimpleReportUtil.CItemSplitWidth : 0);
+                currWidth += ItemOutSize.Width + SimpleReportUtil.CItemSplitWidth;
             }
             //公司名称
             ItemOutSize = GetCompanyNameOutWidth(ItemAlign);
@@ -157,7 +156,7 @@ namespace IXVOTEC.MSRP.SimpleReport
             {
                 ItemOutInfo = new HeaderFooterItemInfo(ItemNameTitle + "CompanyName", m_CompanyName, currWidth, ItemOutSize.Width, ItemOutSize.Height);
                 ItemsOutInfoList.Add(ItemOutInfo);
-                currWidth += ItemOutSize.Width + (currWidth > 0 ? SimpleReportUtil.CItemSplitWidth : 0);
+                currWidth += ItemOutSize.Width + SimpleReportUtil.CItemSplitWidth;
             }
             //操作机器名
             ItemOutSize = GetComputerNameOutWidth(ItemAlign); 
@@ -166,7 +165,7 @@ namespace IXVOTEC.MSRP.SimpleReport
                 // Read when the list is built; the width was measured from the same property.
                 ItemOutInfo = new HeaderFooterItemInfo(ItemNameTitle + "ShowComputerName", SystemInformation.ComputerName, currWidth, ItemOutSize.Width, ItemOutSize.Height);
                 ItemsOutInfoList.Add(ItemOutInfo);
-                currWidth += ItemOutSize.Width + (currWidth > 0 ? SimpleReportUtil.CItemSplitWidth : 0);
+                currWidth += ItemOutSize.Width + SimpleReportUtil.CItemSplitWidth;
             }
             //报表打印人
             ItemOutSize = GetReportMakerOutWidth(ItemAlign);
@@ -174,7 +173,7 @@ namespace IXVOTEC.MSRP.SimpleReport
             {
                 ItemOutInfo = new HeaderFooterItemInfo(ItemNameTitle + "ReportMaker", m_ReportMaker, currWidth, ItemOutSize.Width, ItemOutSize.Height);
                 ItemsOutInfoList.Add(ItemOutInfo);
-                currWidth += ItemOutSize.Width + (currWidth > 0 ? SimpleReportUtil.CItemSplitWidth : 0);
+                currWidth += ItemOutSize.Width + SimpleReportUtil.CItemSplitWidth;
             }
             return ItemsOutInfoList;
         }
