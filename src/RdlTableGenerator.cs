@@ -337,7 +337,7 @@ namespace IXVOTEC.MSRP.SimpleReport
         /// Each side's border value is written with ToString, so the enum member names of the
         /// border style must match what the report format accepts.
         /// </summary>
-        private BorderColorStyleWidthType CreateCellBorderStyle(CellBorderStyle cellBorderStyle)
+        internal static BorderColorStyleWidthType CreateCellBorderStyle(CellBorderStyle cellBorderStyle)
         {
             BorderColorStyleWidthType borderStyle = new BorderColorStyleWidthType()
             {

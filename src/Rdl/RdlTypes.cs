@@ -9,6 +9,159 @@ namespace IXVOTEC.MSRP.SimpleReport.Rdl
     }
 
     [XmlType(Namespace = RdlSchema.Namespace)]
+    [XmlRoot("Report", Namespace = RdlSchema.Namespace, IsNullable = false)]
+    public class ReportType
+    {
+        [XmlElement("DataSources", typeof(DataSourcesType))]
+        [XmlElement("DataSets", typeof(DataSetsType))]
+        [XmlElement("Body", typeof(BodyType))]
+        [XmlElement("Width", typeof(string))]
+        [XmlElement("PageHeader", typeof(PageHeaderFooterType))]
+        [XmlElement("PageFooter", typeof(PageHeaderFooterType))]
+        [XmlChoiceIdentifier("ItemsElementName")]
+        public object[] Items { get; set; }
+
+        [XmlElement("ItemsElementName")]
+        [XmlIgnore]
+        public ItemsChoiceType37[] ItemsElementName { get; set; }
+    }
+
+    [XmlType(Namespace = RdlSchema.Namespace, IncludeInSchema = false)]
+    public enum ItemsChoiceType37
+    {
+        DataSources,
+        DataSets,
+        Body,
+        Width,
+        PageHeader,
+        PageFooter
+    }
+
+    [XmlType(Namespace = RdlSchema.Namespace)]
+    public class DataSourcesType
+    {
+        [XmlElement("DataSource")]
+        public DataSourceType[] DataSource { get; set; }
+    }
+
+    [XmlType(Namespace = RdlSchema.Namespace)]
+    public class DataSourceType
+    {
+        [XmlElement("ConnectionProperties", typeof(ConnectionPropertiesType))]
+        public object[] Items { get; set; }
+
+        [XmlAttribute(DataType = "normalizedString")]
+        public string Name { get; set; }
+    }
+
+    [XmlType(Namespace = RdlSchema.Namespace)]
+    public class ConnectionPropertiesType
+    {
+        [XmlElement("DataProvider", typeof(string))]
+        [XmlElement("ConnectString", typeof(string))]
+        [XmlChoiceIdentifier("ItemsElementName")]
+        public object[] Items { get; set; }
+
+        [XmlElement("ItemsElementName")]
+        [XmlIgnore]
+        public ItemsChoiceType[] ItemsElementName { get; set; }
+    }
+
+    [XmlType(Namespace = RdlSchema.Namespace, IncludeInSchema = false)]
+    public enum ItemsChoiceType
+    {
+        DataProvider,
+        ConnectString
+    }
+
+    [XmlType(Namespace = RdlSchema.Namespace)]
+    public class DataSetsType
+    {
+        [XmlElement("DataSet")]
+        public DataSetType[] DataSet { get; set; }
+    }
+
+    [XmlType(Namespace = RdlSchema.Namespace)]
+    public class DataSetType
+    {
+        [XmlElement("Fields", typeof(FieldsType))]
+        [XmlElement("Query", typeof(QueryType))]
+        public object[] Items { get; set; }
+
+        [XmlAttribute(DataType = "normalizedString")]
+        public string Name { get; set; }
+    }
+
+    [XmlType(Namespace = RdlSchema.Namespace)]
+    public class QueryType
+    {
+        [XmlElement("DataSourceName", typeof(string))]
+        [XmlElement("CommandText", typeof(string))]
+        [XmlChoiceIdentifier("ItemsElementName")]
+        public object[] Items { get; set; }
+
+        [XmlElement("ItemsElementName")]
+        [XmlIgnore]
+        public ItemsChoiceType2[] ItemsElementName { get; set; }
+    }
+
+    [XmlType(Namespace = RdlSchema.Namespace, IncludeInSchema = false)]
+    public enum ItemsChoiceType2
+    {
+        DataSourceName,
+        CommandText
+    }
+
+    [XmlType(Namespace = RdlSchema.Namespace)]
+    public class FieldsType
+    {
+        [XmlElement("Field")]
+        public FieldType[] Field { get; set; }
+    }
+
+    [XmlType(Namespace = RdlSchema.Namespace)]
+    public class FieldType
+    {
+        [XmlElement("DataField", typeof(string))]
+        public object[] Items { get; set; }
+
+        [XmlAttribute(DataType = "normalizedString")]
+        public string Name { get; set; }
+    }
+
+    [XmlType(Namespace = RdlSchema.Namespace)]
+    public class BodyType
+    {
+        [XmlElement("ReportItems", typeof(ReportItemsType))]
+        [XmlElement("Height", typeof(string))]
+        public object[] Items { get; set; }
+    }
+
+    [XmlType(Namespace = RdlSchema.Namespace)]
+    public class PageHeaderFooterType
+    {
+        [XmlElement("Height", typeof(string))]
+        [XmlElement("ReportItems", typeof(ReportItemsType))]
+        [XmlElement("PrintOnFirstPage", typeof(bool))]
+        [XmlElement("PrintOnLastPage", typeof(bool))]
+        [XmlChoiceIdentifier("ItemsElementName")]
+        public object[] Items { get; set; }
+
+        [XmlElement("ItemsElementName")]
+        [XmlIgnore]
+        public ItemsChoiceType34[] ItemsElementName { get; set; }
+    }
+
+    [XmlType(Namespace = RdlSchema.Namespace, IncludeInSchema = false)]
+    public enum ItemsChoiceType34
+    {
+        Height,
+        ReportItems,
+        PrintOnFirstPage,
+        PrintOnLastPage
+    }
+
+    [XmlType(Namespace = RdlSchema.Namespace)]
     public class TableType
     {
         [XmlElement("TableColumns", typeof(TableColumnsType))]
@@ -120,6 +273,7 @@ namespace IXVOTEC.MSRP.SimpleReport.Rdl
     public class ReportItemsType
     {
         [XmlElement("Textbox", typeof(TextboxType))]
+        [XmlElement("Table", typeof(TableType))]
         public object[] Items { get; set; }
     }
 
@@ -130,6 +284,9 @@ namespace IXVOTEC.MSRP.SimpleReport.Rdl
         [XmlElement("Style", typeof(StyleType))]
         [XmlElement("CanGrow", typeof(bool))]
         [XmlElement("Height", typeof(string))]
+        [XmlElement("Top", typeof(string))]
+        [XmlElement("Left", typeof(string))]
+        [XmlElement("Width", typeof(string))]
         [XmlChoiceIdentifier("ItemsElementName")]
         public object[] Items { get; set; }
 
@@ -147,7 +304,10 @@ namespace IXVOTEC.MSRP.SimpleReport.Rdl
         Value,
         Style,
         CanGrow,
-        Height
+        Height,
+        Top,
+        Left,
+        Width
     }
 
     [XmlType(Namespace = RdlSchema.Namespace)]

@@ -8,14 +8,18 @@ using System.Xml.Serialization;
 using IXVOTEC.MSRP.SimpleReport.Rdl;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace IXVOTEC.MSRP.SimpleReport.Tests
 {
     public class ReportTableTests
     {
         private static readonly XNamespace Rdl = "http://schemas.microsoft.com/sqlserver/reporting/2005/01/reportdefinition";
 
-        [Fact]
-        public void TableShowsVisibleFieldsOfFilteredGrid()
+        /// <summary>
+        /// 窗体中的表格:绑定的DataTable筛掉一行,Code列隐藏,Price列右对齐
+        /// </summary>
+        internal static DataGridView CreateGoodsGrid(Form HostForm)
         {
             DataTable Goods = new DataTable("Goods");
             Goods.Columns.Add("Code");
@@ -26,15 +30,21 @@ namespace IXVOTEC.MSRP.SimpleReport.Tests
             Goods.Rows.Add("C3", "Bag", 40m);
             Goods.DefaultView.RowFilter = "Price > 5";
 
+            DataGridView Grid = new DataGridView();
+            HostForm.Controls.Add(Grid);
+            Grid.DataSource = Goods;
+            Grid.Columns["Code"].Visible = false;
+            Grid.Columns["Price"].HeaderText = "单价";
+            Grid.Columns["Price"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            return Grid;
+        }
+
+        [Fact]
+        public void TableShowsVisibleFieldsOfFilteredGrid()
+        {
             using (Form HostForm = new Form())
             {
-                DataGridView Grid = new DataGridView();
-                HostForm.Controls.Add(Grid);
-                Grid.DataSource = Goods;
-                Grid.Columns["Code"].Visible = false;
-                Grid.Columns["Price"].HeaderText = "单价";
-                Grid.Columns["Price"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-
+                DataGridView Grid = CreateGoodsGrid(HostForm);
                 ReportSourceAdapter Adapter = new ReportSourceAdapter(Grid);
                 Assert.Equal(new[] { "Book", "Bag" }, Adapter.SourceDataSet.Tables[0].Rows.Cast<DataRow>().Select(r => (string)r["Name"]));
                 Assert.Equal(new[] { "Name", "Price" }, Adapter.DisplayFieldInfoList.Select(f => f.FieldName));

@@ -1,0 +1,52 @@
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using Microsoft.Reporting.WinForms;
+using Xunit;
+
+namespace IXVOTEC.MSRP.SimpleReport.Tests
+{
+    public class PrintPreviewTests
+    {
+        private static readonly XNamespace Rdl = "http://schemas.microsoft.com/sqlserver/reporting/2005/01/reportdefinition";
+
+        private static double Points(XElement Item, string Name)
+        {
+            return double.Parse(Item.Element(Rdl + Name).Value.Replace("pt", ""));
+        }
+
+        [Fact]
+        public void PreviewOfGridShowsFilteredRowsWithTitleHeaderAndFooter()
+        {
+            using (Form HostForm = new Form())
+            using (frmReportViewer Preview = SimpleReportPrinter.CreatePreviewForm(new ReportSourceAdapter(ReportTableTests.CreateGoodsGrid(HostForm)), "商品清单", "IXVOTEC", "张三"))
+            {
+                Preview.Show();
+
+                ReportViewer Viewer = Preview.Controls.OfType<ReportViewer>().Single();
+                ReportDataSource Source = Viewer.LocalReport.DataSources.Single();
+                Assert.Equal("SimpleRDLTable", Source.Name);
+                Assert.Equal(new[] { "Book", "Bag" }, Source.Value.Rows.Cast<DataRow>().Select(r => (string)r["Name"]));
+
+                MemoryStream ReportDefine = (MemoryStream)typeof(frmReportViewer).GetField("m_CurReportDefine", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Preview);
+                XElement Report = XElement.Load(new MemoryStream(ReportDefine.ToArray()));
+                Assert.Equal(Source.Name, (string)Report.Descendants(Rdl + "DataSet").Single().Attribute("Name"));
+                Assert.Equal(new[] { "Name", "Price" }, Report.Descendants(Rdl + "Field").Select(f => (string)f.Attribute("Name")));
+                XElement[] Textboxes = Report.Descendants(Rdl + "Textbox").ToArray();
+                string Text(string Name) => Textboxes.Single(t => (string)t.Attribute("Name") == Name).Element(Rdl + "Value").Value;
+
+                Assert.Equal("商品清单", Text("ReportTitle_Text"));
+                Assert.Equal("IXVOTEC", Text("ReportHeader_CompanyName"));
+                Assert.Matches(@"^\d{4}-\d{2}-\d{2}$", Text("ReportHeader_ShowDate"));
+                Assert.Equal("制表人:张三", Text("ReportFooter_ReportMaker"));
+                Assert.Contains("Globals!PageNumber", Text("ReportFooter_ShowCurrentPage"));
+                XElement PageNumber = Textboxes.Single(t => (string)t.Attribute("Name") == "ReportFooter_ShowCurrentPage");
+                Assert.Equal(Points(Report, "Width"), Points(PageNumber, "Left") + Points(PageNumber, "Width"), 6);
+                Preview.Close();
+            }
+        }
+    }
+}
