@@ -96,13 +96,16 @@ namespace IXVOTEC.MSRP.SimpleReport
         }
 
         /// <summary>
-        /// Only the source type and the control are stored here; the data set, field lists and
-        /// alignment lists stay empty for a ListView.
+        /// The field lists come from the ListView's columns and the data set holds one row per
+        /// item; the alignment lists stay empty, so the rows' own RowTextAlign applies.
         /// </summary>
         internal ReportSourceAdapter(ListView CurListView)
         {
             this.m_ReportSourceType = EnumReportSourceType.ListView;
             this.m_CurListView = CurListView;
+            this.m_AllFieldInfoList = GetReportFieldInfoList(CurListView);
+            this.m_DisplayFieldInfoList = GetDisplayFieldList(CurListView, this.m_AllFieldInfoList);
+            this.m_SourceDataSet = GetDataSetFromListView(CurListView, this.m_AllFieldInfoList);
         }
 
         /// <summary>
@@ -137,6 +140,31 @@ namespace IXVOTEC.MSRP.SimpleReport
 
             DealedDataSet.Tables.Add(CurDataTable);
 
+            return DealedDataSet;
+        }
+
+        /// <summary>
+        /// 从ListView构建DataSet类型数据源:每个字段一个字符串列,每个项目一行,按列序取其子项文本
+        /// </summary>
+        private DataSet GetDataSetFromListView(ListView SourceListView, List<ReportFieldInfo> FieldInfoList)
+        {
+            DataTable CurDataTable = new DataTable();
+            foreach (ReportFieldInfo CurFieldInfo in FieldInfoList)
+            {
+                CurDataTable.Columns.Add(CurFieldInfo.FieldName, typeof(string));
+            }
+            foreach (ListViewItem CurItem in SourceListView.Items)
+            {
+                DataRow CurDataRow = CurDataTable.NewRow();
+                for (int i = 0; i < CurItem.SubItems.Count && i < CurDataTable.Columns.Count; i++)
+                {
+                    CurDataRow[i] = CurItem.SubItems[i].Text;
+                }
+                CurDataTable.Rows.Add(CurDataRow);
+            }
+
+            DataSet DealedDataSet = new DataSet();
+            DealedDataSet.Tables.Add(CurDataTable);
             return DealedDataSet;
         }
 
