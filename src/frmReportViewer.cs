@@ -28,7 +28,7 @@ namespace IXVOTEC.MSRP.SimpleReport
 
                 // MemoryStream.WriteTo copies the whole buffer and leaves Position unchanged, so
                 // the later load reads from wherever the stream already stood.
-                using (FileStream currReport = new FileStream("C:\\TwoFieldReport.rdlc", FileMode.Create))
+                using (FileStream currReport = new FileStream(Path.Combine(Path.GetTempPath(), "TwoFieldReport.rdlc"), FileMode.Create))
                 {
                     m_CurReportDefine.WriteTo(currReport);
                 }

@@ -32,6 +32,8 @@ namespace IXVOTEC.MSRP.SimpleReport.Tests
         [Fact]
         public void PreviewOfGridShowsFilteredRowsWithTitleHeaderAndFooter()
         {
+            string ReportDump = Path.Combine(Path.GetTempPath(), "TwoFieldReport.rdlc");
+            File.Delete(ReportDump);
             using (Form HostForm = new Form())
             using (frmReportViewer Preview = SimpleReportPrinter.CreatePreviewForm(new ReportSourceAdapter(ReportTableTests.CreateGoodsGrid(HostForm)), "商品清单", "IXVOTEC", "张三"))
             {
@@ -42,6 +44,7 @@ namespace IXVOTEC.MSRP.SimpleReport.Tests
                 Assert.Equal(new[] { "Book", "Bag" }, Source.Value.Rows.Cast<DataRow>().Select(r => (string)r["Name"]));
 
                 XElement Report = ReadReportDefine(Preview);
+                Assert.Equal(Report.ToString(), XElement.Load(ReportDump).ToString());
                 Assert.Equal(Source.Name, (string)Report.Descendants(Rdl + "DataSet").Single().Attribute("Name"));
                 Assert.Equal(new[] { "Name", "Price" }, Report.Descendants(Rdl + "Field").Select(f => (string)f.Attribute("Name")));
                 XElement[] Textboxes = Report.Descendants(Rdl + "Textbox").ToArray();
