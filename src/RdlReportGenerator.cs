@@ -34,7 +34,7 @@ namespace IXVOTEC.MSRP.SimpleReport
             m_ReportTitle = ReportTitle;
             foreach (ReportFieldInfo CurFieldInfo in DisplayFieldInfoList)
             {
-                m_ReportWidth += CurFieldInfo.DisplayWidth * SimpleReportUtil.CPageConverScale;
+                m_ReportWidth += CurFieldInfo.DisplayWidth * SimpleReportUtil.CPageConvertScale;
             }
         }
 
@@ -131,7 +131,7 @@ namespace IXVOTEC.MSRP.SimpleReport
                 Items = new object[]
                 {
                     m_ReportTitle,CreateTextboxStyle(TitleSetting.Font, TitleSetting.TextAlign, TitleSetting.Padding, TitleSetting.BorderStyle),
-                    ToUnit(0),ToUnit(0),ToUnit(TitleSetting.Height * SimpleReportUtil.CPageConverScale),ToUnit(m_ReportWidth)
+                    ToUnit(0),ToUnit(0),ToUnit(TitleSetting.Height * SimpleReportUtil.CPageConvertScale),ToUnit(m_ReportWidth)
                 }
             };
         }
@@ -147,7 +147,7 @@ namespace IXVOTEC.MSRP.SimpleReport
                 if (ItemsOutInfoList.Count == 0) continue;
 
                 HeaderFooterItemInfo LastItem = ItemsOutInfoList[ItemsOutInfoList.Count - 1];
-                double GroupWidth = (LastItem.ItemLeft + LastItem.ItemWidth) * SimpleReportUtil.CPageConverScale;
+                double GroupWidth = (LastItem.ItemLeft + LastItem.ItemWidth) * SimpleReportUtil.CPageConvertScale;
                 double GroupLeft = 0;
                 string HorizontalAlign = SimpleReportUtil.GetTextHorizontalAlignString(CurAlign);
                 if (HorizontalAlign == "Right") GroupLeft = m_ReportWidth - GroupWidth;
@@ -166,17 +166,17 @@ namespace IXVOTEC.MSRP.SimpleReport
                         Items = new object[]
                         {
                             CurItem.ItemText,CreateTextboxStyle(CurSetting.Font, CurAlign, Padding.Empty, new CellBorderStyle(ReportBorderStyle.None)),
-                            ToUnit(SimpleReportUtil.CDefalutHeaderFooterTop),ToUnit(GroupLeft + CurItem.ItemLeft * SimpleReportUtil.CPageConverScale),
-                            ToUnit(CurItem.ItemHeight * SimpleReportUtil.CPageConverScale),ToUnit(CurItem.ItemWidth * SimpleReportUtil.CPageConverScale)
+                            ToUnit(SimpleReportUtil.CDefaultHeaderFooterTop),ToUnit(GroupLeft + CurItem.ItemLeft * SimpleReportUtil.CPageConvertScale),
+                            ToUnit(CurItem.ItemHeight * SimpleReportUtil.CPageConvertScale),ToUnit(CurItem.ItemWidth * SimpleReportUtil.CPageConvertScale)
                         }
                     });
-                    MaxItemHeight = Math.Max(MaxItemHeight, CurItem.ItemHeight * SimpleReportUtil.CPageConverScale);
+                    MaxItemHeight = Math.Max(MaxItemHeight, CurItem.ItemHeight * SimpleReportUtil.CPageConvertScale);
                 }
             }
 
             // 报表定义默认不在首页和末页打印页眉页脚,这里都打印;没有项目时不写ReportItems(不能为空)
             List<ItemsChoiceType34> ElementNames = new List<ItemsChoiceType34>() { ItemsChoiceType34.Height, ItemsChoiceType34.PrintOnFirstPage, ItemsChoiceType34.PrintOnLastPage };
-            List<object> Items = new List<object>() { ToUnit(SimpleReportUtil.CDefalutHeaderFooterTop + MaxItemHeight), true, true };
+            List<object> Items = new List<object>() { ToUnit(SimpleReportUtil.CDefaultHeaderFooterTop + MaxItemHeight), true, true };
             if (Textboxes.Count > 0)
             {
                 ElementNames.Add(ItemsChoiceType34.ReportItems);

@@ -174,7 +174,7 @@ namespace IXVOTEC.MSRP.SimpleReport
         /// </summary>
         private StyleType CreateFixedRowCellTextboxStyle(ReportRowSettings FixedRowSettings,string fieldName)
         {
-            string CurFontWight = SimpleReportUtil.GetFontWeightByFont(FixedRowSettings.RowFont);
+            string CurFontWeight = SimpleReportUtil.GetFontWeightByFont(FixedRowSettings.RowFont);
             string CurTextDecoration = SimpleReportUtil.GetTextDecorationByFont(FixedRowSettings.RowFont);
             string CurFontStyle = SimpleReportUtil.GetFontStyleByFont(FixedRowSettings.RowFont);
             ContentAlignment CurTextAlign;
@@ -200,7 +200,7 @@ namespace IXVOTEC.MSRP.SimpleReport
                 Items = new object[] {
                         CurHorizonAlign,CurVerticalAlign,CurTextDecoration,
                         FixedRowSettings.Padding.Left.ToString()+"pt" ,FixedRowSettings.Padding.Top.ToString()+"pt" ,FixedRowSettings.Padding.Right.ToString()+"pt" ,FixedRowSettings.Padding.Bottom.ToString()+"pt" ,
-                        FixedRowSettings.RowFont.Name,FixedRowSettings.RowFont.SizeInPoints.ToString() + "pt",CurFontStyle, CurFontWight,
+                        FixedRowSettings.RowFont.Name,FixedRowSettings.RowFont.SizeInPoints.ToString() + "pt",CurFontStyle, CurFontWeight,
                         CreateCellBorderStyle(FixedRowSettings.RowBorderStyle)
                 }
             };
@@ -302,7 +302,7 @@ namespace IXVOTEC.MSRP.SimpleReport
 
         private StyleType CreateDetailsRowCellTextboxStyle(ReportRowSettings DetailsRowSettings, string fieldName)
         {
-            string CurFontWight = SimpleReportUtil.GetFontWeightByFont(DetailsRowSettings.RowFont);
+            string CurFontWeight = SimpleReportUtil.GetFontWeightByFont(DetailsRowSettings.RowFont);
             string CurTextDecoration = SimpleReportUtil.GetTextDecorationByFont(DetailsRowSettings.RowFont);
             string CurFontStyle = SimpleReportUtil.GetFontStyleByFont(DetailsRowSettings.RowFont);
             ContentAlignment CurTextAlign;
@@ -325,7 +325,7 @@ namespace IXVOTEC.MSRP.SimpleReport
                 Items = new object[] {
                         CurHorizonAlign,CurVerticalAlign,CurTextDecoration,
                         DetailsRowSettings.Padding.Left.ToString()+"pt" ,DetailsRowSettings.Padding.Top.ToString()+"pt" ,DetailsRowSettings.Padding.Right.ToString()+"pt" ,DetailsRowSettings.Padding.Bottom.ToString()+"pt" ,
-                        DetailsRowSettings.RowFont.Name,DetailsRowSettings.RowFont.SizeInPoints.ToString() + "pt",CurFontStyle,CurFontWight,
+                        DetailsRowSettings.RowFont.Name,DetailsRowSettings.RowFont.SizeInPoints.ToString() + "pt",CurFontStyle,CurFontWeight,
                         CreateCellBorderStyle(DetailsRowSettings.RowBorderStyle)
                 }
             };
@@ -433,13 +433,13 @@ namespace IXVOTEC.MSRP.SimpleReport
         {
             TableCellType TableCell = new TableCellType()
             {
-                Items = new object[] { CreateTabdleFooterRowCellReportItems(TableFooterSettings,fieldName) }
+                Items = new object[] { CreateTableFooterRowCellReportItems(TableFooterSettings,fieldName) }
             };
 
             return TableCell;
         }
 
-        private ReportItemsType CreateTabdleFooterRowCellReportItems(ReportRowSettings TableFooterSettings, string fieldName)
+        private ReportItemsType CreateTableFooterRowCellReportItems(ReportRowSettings TableFooterSettings, string fieldName)
         {
             ReportItemsType ReportItems = new ReportItemsType()
             {
@@ -494,7 +494,7 @@ namespace IXVOTEC.MSRP.SimpleReport
         {
             string CurHorizonAlign = SimpleReportUtil.GetTextHorizontalAlignString(RowSettings.RowTextAlign);
             string CurVerticalAlign = SimpleReportUtil.GetTextVerticalAlignString(RowSettings.RowTextAlign);
-            string CurFontWight = SimpleReportUtil.GetFontWeightByFont(RowSettings.RowFont);
+            string CurFontWeight = SimpleReportUtil.GetFontWeightByFont(RowSettings.RowFont);
             string CurTextDecoration = SimpleReportUtil.GetTextDecorationByFont(RowSettings.RowFont);
             string CurFontStyle = SimpleReportUtil.GetFontStyleByFont(RowSettings.RowFont);
 
@@ -512,7 +512,7 @@ namespace IXVOTEC.MSRP.SimpleReport
                 Items = new object[] {
                         CurHorizonAlign,CurVerticalAlign,CurTextDecoration,
                         RowSettings.Padding.Left.ToString()+"pt" ,RowSettings.Padding.Top.ToString()+"pt" ,RowSettings.Padding.Right.ToString()+"pt" ,RowSettings.Padding.Bottom.ToString()+"pt" ,
-                        RowSettings.RowFont.Name,CurFontWight,RowSettings.RowFont.SizeInPoints.ToString() + "pt",CurFontStyle,
+                        RowSettings.RowFont.Name,CurFontWeight,RowSettings.RowFont.SizeInPoints.ToString() + "pt",CurFontStyle,
                         CreateCellBorderStyle(RowSettings.RowBorderStyle)
                 }
             };

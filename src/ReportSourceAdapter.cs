@@ -80,11 +80,11 @@ namespace IXVOTEC.MSRP.SimpleReport
                     DataGridViewContentAlignment TableHeaderColumnAlignment = CurColumn.HeaderCell.Style.Alignment;
                     // SortedList.Add throws when the key already exists, so two columns with the
                     // same field name make the constructor fail.
-                    m_FixedRowAlignList.Add(NewFieldInfo.FieldName, SimpleReportUtil.CovertToTextAlign(TableHeaderColumnAlignment));
+                    m_FixedRowAlignList.Add(NewFieldInfo.FieldName, SimpleReportUtil.ConvertToTextAlign(TableHeaderColumnAlignment));
 
                     //获取表格内容单元格的列对齐方式，并存入列表备用
                     DataGridViewContentAlignment TableCellColumnAlignment = CurColumn.DefaultCellStyle.Alignment;
-                    m_DetailsRowAlignList.Add(NewFieldInfo.FieldName, SimpleReportUtil.CovertToTextAlign(TableCellColumnAlignment));
+                    m_DetailsRowAlignList.Add(NewFieldInfo.FieldName, SimpleReportUtil.ConvertToTextAlign(TableCellColumnAlignment));
                 }
             }
             catch (Exception ex)

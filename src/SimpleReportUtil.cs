@@ -15,7 +15,7 @@ namespace IXVOTEC.MSRP.SimpleReport
         internal const string CTableFooterPrefix = "TableFooter_";
         
 
-        internal const int CPageConverScale = 1;//页和报表定义坐标的转换系数1pd=1pt=1/72英吋
+        internal const int CPageConvertScale = 1;//页和报表定义坐标的转换系数1pd=1pt=1/72英吋
         internal const int CItemSplitWidth = 2;//项目间的分割宽度
 
         /// <summary>
@@ -40,7 +40,7 @@ namespace IXVOTEC.MSRP.SimpleReport
         /// Same value as the Padding(2) default in ReportRowSettings.
         /// </summary>
         internal const int CDefaultCellPadding = 2;//默认单元格的内边距
-        internal const int CDefalutHeaderFooterTop = 8;//默认表头和表尾距离页面缘的距离
+        internal const int CDefaultHeaderFooterTop = 8;//默认表头和表尾距离页面缘的距离
 
         internal const string CDefaultUnit = "pt";//pt代表印刷磅，1pt=1/72英吋
 
@@ -137,7 +137,7 @@ namespace IXVOTEC.MSRP.SimpleReport
         /// </summary>
         /// <param name="dgvColumnAlign">DataGridView的列的单元格的对齐方式</param>
         /// <returns></returns>
-        internal static ContentAlignment CovertToTextAlign(DataGridViewContentAlignment dgvColumnAlign)
+        internal static ContentAlignment ConvertToTextAlign(DataGridViewContentAlignment dgvColumnAlign)
         {
             // Maps one to one by name; NotSet and any other value fall back to MiddleLeft.
             switch (dgvColumnAlign)
