@@ -154,7 +154,7 @@ namespace IXVOTEC.MSRP.SimpleReport
         {
             TextboxType TextBox = new TextboxType()
             {
-                Name = "TableFixed_" + fieldName,
+                Name = SimpleReportUtil.CTableFixedRowPrefix + fieldName,
                 ItemsElementName = new ItemsChoiceType14[]
                 {
                     ItemsChoiceType14.Value,ItemsChoiceType14.Style, ItemsChoiceType14.CanGrow
@@ -458,7 +458,7 @@ namespace IXVOTEC.MSRP.SimpleReport
         {
             TextboxType TextBox = new TextboxType()
             {
-                Name = "TableFooter_" + fieldName,
+                Name = SimpleReportUtil.CTableFooterPrefix + fieldName,
             };
             // Compared by name, so another field sharing the first field's name would also show
             // the count.

@@ -13,7 +13,7 @@ namespace IXVOTEC.MSRP.SimpleReport
         private double m_RowHeight =0;//报表行高度
         private Font  m_RowFont = null;//报表行字体
         private CellBorderStyle m_RowBorderStyle = null;//报表行边框样式
-        private Padding m_RowPadding = new Padding(2);//报表行内边距
+        private Padding m_RowPadding = new Padding(SimpleReportUtil.CDefaultCellPadding);//报表行内边距
         private ContentAlignment m_RowTextAlign = ContentAlignment.MiddleLeft;//报表行文字对齐
         private SortedList<string, CellBorderStyle> m_CellBorderStyle = new SortedList<string, CellBorderStyle>();        //报表指定单元格边框样式
         private SortedList<string, ContentAlignment> m_CellTextAlign = new SortedList<string, ContentAlignment>();        //报表指定单元格文字对齐

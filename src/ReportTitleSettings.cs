@@ -15,7 +15,7 @@ namespace IXVOTEC.MSRP.SimpleReport
         private System.Drawing.Font m_Font = null;
 
         private CellBorderStyle m_BorderStyle = null;
-        private Padding m_Padding = new Padding(2);
+        private Padding m_Padding = new Padding(SimpleReportUtil.CDefaultCellPadding);
         private System.Drawing.ContentAlignment m_TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 
 
@@ -29,7 +29,7 @@ namespace IXVOTEC.MSRP.SimpleReport
             m_Font = TitleFont;
 
             m_BorderStyle = new CellBorderStyle(ReportBorderStyle.None);
-            m_Padding = new Padding(2);
+            m_Padding = new Padding(SimpleReportUtil.CDefaultCellPadding);
             m_TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
         }
 

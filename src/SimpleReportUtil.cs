@@ -36,9 +36,6 @@ namespace IXVOTEC.MSRP.SimpleReport
         internal const double CDefaultRowHeight = 23;//默认行高
         internal const float CDefaultRowFontSize = 10;//默认行的字体大小
         internal const string CDefaultRowFontName = "新宋体";//默认行的字体
-        /// <summary>
-        /// Same value as the Padding(2) default in ReportRowSettings.
-        /// </summary>
         internal const int CDefaultCellPadding = 2;//默认单元格的内边距
         internal const int CDefaultHeaderFooterTop = 8;//默认表头和表尾距离页面缘的距离
 
