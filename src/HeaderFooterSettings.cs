@@ -190,9 +190,7 @@ namespace IXVOTEC.MSRP.SimpleReport
             {
                 // The width follows the current date text in this font, e.g. ten characters for
                 // yyyy-MM-dd.
-                string tmp = DateTime.Now.ToString(m_DateFormat);
-                Size itemSize = TextRenderer.MeasureText(tmp, m_Font);
-                return itemSize;
+                return TextRenderer.MeasureText(DateTime.Now.ToString(m_DateFormat), m_Font);
             }
             else return new Size();
         }
@@ -205,9 +203,7 @@ namespace IXVOTEC.MSRP.SimpleReport
         {
             if (m_ShowTime && TimeAlign == ItemAlign)
             {
-                string tmp = DateTime.Now.ToString(m_TimeFormat);
-                Size itemSize = TextRenderer.MeasureText(tmp, m_Font);
-                return itemSize;
+                return TextRenderer.MeasureText(DateTime.Now.ToString(m_TimeFormat), m_Font);
             }
             else return new Size();
         }
@@ -222,9 +218,7 @@ namespace IXVOTEC.MSRP.SimpleReport
             {
                 // The page number is unknown until rendering, so the width is measured from a
                 // three-digit sample and the box is sized for that.
-                string tmp = "第000页";
-                Size itemSize = TextRenderer.MeasureText(tmp, m_Font);
-                return itemSize;
+                return TextRenderer.MeasureText("第000页", m_Font);
             }
             else return new Size();
         }
@@ -238,9 +232,7 @@ namespace IXVOTEC.MSRP.SimpleReport
             if (m_ShowTotalPage && TotalPageAlign == ItemAlign)
             {
                 // Same three-digit sizing as the current page item.
-                string tmp = "共000页";
-                Size itemSize = TextRenderer.MeasureText(tmp, m_Font);
-                return itemSize;
+                return TextRenderer.MeasureText("共000页", m_Font);
             }
             else return new Size();
         }
@@ -253,9 +245,7 @@ namespace IXVOTEC.MSRP.SimpleReport
         {
             if (m_ShowComputerName && ComputerNameAlign == ItemAlign)
             {
-                string tmp = SystemInformation.ComputerName;
-                Size itemSize = TextRenderer.MeasureText(tmp, m_Font);
-                return itemSize;
+                return TextRenderer.MeasureText(SystemInformation.ComputerName, m_Font);
             }
             else return new Size();
         }
@@ -269,9 +259,7 @@ namespace IXVOTEC.MSRP.SimpleReport
             // Unlike the CompanyName setter, this test treats null as absent.
             if (!string.IsNullOrEmpty(m_CompanyName) && CompanyNameAlign == ItemAlign)
             {
-                string tmp = m_CompanyName;
-                Size itemSize = TextRenderer.MeasureText(tmp, m_Font);
-                return itemSize;
+                return TextRenderer.MeasureText(m_CompanyName, m_Font);
             }
             else return new Size();
         }
@@ -284,9 +272,7 @@ namespace IXVOTEC.MSRP.SimpleReport
         {
             if (!string.IsNullOrEmpty(m_ReportMaker) && ReportMakerAlign == ItemAlign)
             {
-                string tmp = m_ReportMaker;
-                Size itemSize = TextRenderer.MeasureText(tmp, m_Font);
-                return itemSize;
+                return TextRenderer.MeasureText(m_ReportMaker, m_Font);
             }
             else return new Size();
         }

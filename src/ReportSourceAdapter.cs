@@ -219,8 +219,7 @@ namespace IXVOTEC.MSRP.SimpleReport
         /// </summary>
         public static List<ReportFieldInfo> GetDisplayFieldList(ListView CurListView, List<ReportFieldInfo> AllReportFieldList)
         {
-            List<ReportFieldInfo> FilteredList = AllReportFieldList;
-            return FilteredList;
+            return AllReportFieldList;
         }
         #endregion
     }

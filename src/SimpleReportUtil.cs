@@ -126,8 +126,7 @@ namespace IXVOTEC.MSRP.SimpleReport
                 }
             }
             // Each call builds a new Font, which the caller owns and should dispose.
-            Font tmpResultFont = new Font(SelectFontFamily, FontSize, Style);
-            return  tmpResultFont;
+            return new Font(SelectFontFamily, FontSize, Style);
         }
         /// <summary>
         /// 将DataGridView的列的单元格的对齐方式 转换成ContentAlignment

@@ -95,7 +95,7 @@ namespace IXVOTEC.MSRP.SimpleReport
                 // table is bound.
                 ReportDataSource rptDataset = new ReportDataSource("SimpleRDLTable", m_CurSourceDataset.Tables[0]);
                 this.SimpleReportViewer.LocalReport.DataSources.Add(rptDataset);
-                ReportPageSettings pageSet = this.SimpleReportViewer.LocalReport.GetDefaultPageSettings();
+                this.SimpleReportViewer.LocalReport.GetDefaultPageSettings();
                 this.SimpleReportViewer.RefreshReport();
                 return true;       
             }
