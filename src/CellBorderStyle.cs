@@ -26,9 +26,7 @@ namespace IXVOTEC.MSRP.SimpleReport {
             this.Bottom = BottomStyle;
             // Default is set only when all four sides are equal; otherwise it keeps its
             // uninitialized value.
-            if (((this.Left == this.Right) 
-                        && ((this.Left == this.Top) 
-                        && (this.Right == this.Bottom)))) {
+            if (this.Left == this.Right && this.Left == this.Top && this.Right == this.Bottom) {
                 this.Default = this.Left;
             }
         }
